@@ -77,6 +77,7 @@ namespace DH_LED_Player
 		private ToolStripMenuItem 强制开机OToolStripMenuItem;
 		private ToolStripMenuItem 强制关机QToolStripMenuItem;
 		private ToolStripMenuItem 定时开关TToolStripMenuItem;
+		private ToolStripMenuItem 调整亮度BtoolStripMenuItem;
 		#endregion
 
 		#region 界面控件变量

@@ -14,51 +14,7 @@ namespace DH_LED_Player
 {
     public partial class MainForm : Form
     {
-        public int ScreenWidth { get; set; }
-        public int ScreenHeight { get; set; }
-        public byte DeviceType { get; set; }
-        public byte DataMode { get; set; }
-        public byte OEnableMode { get; set; }
-        public byte ScanMode { get; set; }
-        public byte ScanDirt { get; set; }
-        public byte CommType { get; set; }
-        public byte CommNum { get; set; }
-        public byte BaudRate { get; set; }
-        public byte MarqueeSpeed { get; set; }
-        public byte MarqueeSegmentLength { get; set; }
-
-
-        public const int MaxScreenNum = 200;        //最大区域信息存储数，根据实际情况修改
-
-        private ToolStripMenuItem 新建NToolStripMenuItem;
-        private ToolStripMenuItem 打开OToolStripMenuItem;
-        private ToolStripMenuItem 保存SToolStripMenuItem;
-        private ToolStripMenuItem 单机发送SToolStripMenuItem;
-        private TextBox textBox_Screen;
-        private CheckBox checkBox_TimeEnable;
-        private RichTextBox richTextBox_Screen;
-        private TextBox textBox_Caption;
-        private ComboBox comboBox_UnityMode;
-        private ToolStripStatusLabel StateScreenSizeInfo;
-        private SerialPort SerialPort;
-        private ToolStripStatusLabel StateSystemInfo;
-        private ToolStripMenuItem 校准时钟TtoolStripMenuItem;
-        private ToolStripMenuItem 强制开机OToolStripMenuItem;
-        private ToolStripMenuItem 强制关机QToolStripMenuItem;
-        private RegistryKey RegSubKey;                     //声明注册表子键
-        private SetForm ParamSetForm;
-        private AdvanceForm AdvanForm;
-        public string SoftwareName;
-        private string DhFilePath;
         private RegistryKey MyRegKey = Registry.LocalMachine;
-
-        public ScreenParamStruct ScreenParam;
-        private ProgramListStruct[] ProgramList;             //定义节目号的结构
-        private CaptionRegionStruct CaptionRegion;          //定义标题的结构
-        private TimeRegionStruct TimeRegion;                //定义时间的结构
-        private EventControlStruct EventControl;                 //定义控制的结构
-        private PublicParamStruct PublicParam;                //定义公共参数的结构
-        private SerialParamStruct SerialParam;                //定义串口参数的结构
 
 
         //接收串口数据

@@ -20,6 +20,7 @@ namespace DH_LED_Player
             this.校准时钟TtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.高级ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.调整亮度BtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.开关PToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.强制开机OToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.强制关机QToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -215,9 +216,11 @@ namespace DH_LED_Player
             // 
             this.设置SToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.设置屏参ToolStripMenuItem,
+            this.重设屏参RToolStripMenuItem,
             this.toolStripSeparator8,
             this.系统复位RToolStripMenuItem,
             this.校准时钟TtoolStripMenuItem,
+            this.调整亮度BtoolStripMenuItem,
             this.toolStripSeparator9,
             this.高级ToolStripMenuItem});
             this.设置SToolStripMenuItem.Name = "设置SToolStripMenuItem";
@@ -248,6 +251,13 @@ namespace DH_LED_Player
             this.校准时钟TtoolStripMenuItem.Name = "校准时钟TtoolStripMenuItem";
             this.校准时钟TtoolStripMenuItem.Size = new System.Drawing.Size(151, 22);
             this.校准时钟TtoolStripMenuItem.Text = "校准时钟(&T)";
+            // 
+            // 调整亮度BtoolStripMenuItem
+            // 
+            this.调整亮度BtoolStripMenuItem.Name = "调整亮度BtoolStripMenuItem";
+            this.调整亮度BtoolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+            this.调整亮度BtoolStripMenuItem.Text = "调整亮度(&B)";
+            this.调整亮度BtoolStripMenuItem.Click += new System.EventHandler(this.调整亮度BtoolStripMenuItem_Click);
             // 
             // toolStripSeparator9
             // 
@@ -396,6 +406,7 @@ namespace DH_LED_Player
             this.重设屏参RToolStripMenuItem.Name = "重设屏参RToolStripMenuItem";
             this.重设屏参RToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.重设屏参RToolStripMenuItem.Text = "重设屏参(&P)";
+            this.重设屏参RToolStripMenuItem.Click += new System.EventHandler(this.重设屏参PToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 

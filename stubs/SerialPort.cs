@@ -18,6 +18,7 @@ namespace System.IO.Ports
         public int WriteBufferSize = 2048;
         public int ReceivedBytesThreshold = 1;
         public event SerialDataReceivedEventHandler DataReceived;
+        public string CardPort = "COM1";                    //控制卡所接的串口，其它串口上没有应答
 
         //控制卡所保存的内容
         public byte WidthDiv8, HeightDiv8;                  //屏幕尺寸（新卡为0×0）
@@ -74,6 +75,7 @@ namespace System.IO.Ports
         public void Write(byte[] buffer, int offset, int count)
         {
             if (!isOpen) throw new InvalidOperationException("The port is closed.");
+            if (PortName != CardPort) return;
             for (int i = 0; i < count; i++)
             {
                 frame.Add(buffer[offset + i]);

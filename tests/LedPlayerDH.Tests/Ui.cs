@@ -106,7 +106,7 @@ static class Ui
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 if (text != null) f.DialogResult = DialogResult.OK;
-                else if (handle != null) handle(f);
+                else if (handle != null) f.BeginInvoke(handle, f);       //在定时器事件之外处理，以便其中弹出的对话框也能关闭
                 else f.Close();
             }
         };

@@ -151,12 +151,37 @@ public class CardTests
     }
 
     [Fact]
+    public void TimedOnOffIniDefaultsAndKeepsOtherLines()
+    {
+        Ui.Run(() =>
+        {
+            System.IO.File.WriteAllText("SwithForm.ini", "[Other]\nOnTime=01:00:00\n\n[SwithForm]\nOnTime=09:10:00\n");
+            var form = Ui.Start();
+            Ui.Dialogs(() => Ui.Click(form, "定时开关TToolStripMenuItem"), dialog =>
+            {
+                Assert.Equal(new TimeSpan(9, 10, 0), Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OnTime").Value.TimeOfDay);
+                Assert.Equal(new TimeSpan(18, 30, 30), Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OffTime").Value.TimeOfDay);   //缺省
+                Assert.False(Ui.Get<CheckBox>(dialog, "checkBox_Enable").Checked);
+                dialog.Close();
+            });
+            var lines = System.IO.File.ReadAllLines("SwithForm.ini");
+            Assert.Equal(new[] { "[Other]", "OnTime=01:00:00", "", "[SwithForm]" }, lines.Take(4));
+            Assert.Equal(new[] { "OnTime", "OnTimeEnble", "OffTime" }, lines.Skip(4).Select(l => l.Split('=')[0]));
+        });
+    }
+
+    [Fact]
     public void ScreenParametersLoadAndRead()
     {
         Ui.Run(() =>
         {
             var form = Ui.Start();
-            Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem"));           //第一次：密码
+            var asked = Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem"), dialog =>   //第一次：密码，任何输入都不对
+            {
+                Ui.Get<TextBox>(dialog, "textBox_Input").Text = "888888";
+                Ui.Get<Button>(dialog, "button_OK").PerformClick();
+            });
+            Assert.Equal(new[] { "密码对话框" }, asked);
             var card = Card(form);
             var seen = Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem"), dialog =>
             {

@@ -92,6 +92,15 @@ static class Ui
         return until();
     }
 
+    //在文件对话框中输入文件名并按打开/保存
+    public static void ChooseFile(Form dialog, string path)
+    {
+        var controls = new List<Control> { dialog };
+        for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
+        controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+        ((Button)dialog.AcceptButton).PerformClick();
+    }
+
     //执行 action，期间弹出的对话框交给 handle（缺省：消息框按确定，其它窗口关闭）；返回各对话框的消息或标题
     public static List<string> Dialogs(Action action, Action<Form> handle = null)
     {

@@ -185,7 +185,7 @@ namespace DH_LED_Player
                 backup[scrno] = ProgramList[scrno].StrData;
                 ProgramList[scrno].StrData = ProgramList[scrno].StrData.Replace("\r\n", "");
                 UpdateScreenEditBoxDisp(scrno);
-                if ((textBox_Screen.GetLineFromCharIndex(textBox_Screen.Text.Length) == 0) &&
+                if ((textBox_Screen.GetLineFromCharIndex(textBox_Screen.Text.Length) == textBox_Screen.GetLineFromCharIndex(0)) &&
                     (ProgramList[scrno].StuntMode == 18) && (ProgramList[scrno].StayTime == 0))
                 {
                     k++;

@@ -113,7 +113,7 @@ namespace DH_LED_Player
                 try 
                 { 
                     //保存richTextBox_Screen的内容为文本文件 
-                    richTextBox_Screen.SaveFile(DhFilePath, RichTextBoxStreamType.PlainText); 
+                    System.IO.File.WriteAllText(DhFilePath, richTextBox_Screen.Text, System.Text.Encoding.Default);    //Mono的SaveFile纯文本只写ASCII 
                 } 
                 catch (Exception ex) 
                 {

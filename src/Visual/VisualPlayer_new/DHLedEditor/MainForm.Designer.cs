@@ -1608,9 +1608,9 @@ namespace DH_LED_Player
             this.toolStripButton_Exit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton_Exit.Name = "toolStripButton_Exit";
             this.toolStripButton_Exit.Size = new System.Drawing.Size(45, 45);
-            this.toolStripButton_Exit.Text = "关机";
+            this.toolStripButton_Exit.Text = "退出";
             this.toolStripButton_Exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton_Exit.ToolTipText = "强制关机";
+            this.toolStripButton_Exit.ToolTipText = "退出";
             this.toolStripButton_Exit.Click += new System.EventHandler(this.toolStripButton_Exit_Click);
             // 
             // toolStripSeparator5

@@ -1,7 +1,7 @@
 // 替身（stand-in）：本文件不是真正的串口，而是串口加上其后的LED控制卡。
 // 仅在非Windows平台编译（见 LedPlayerDH.csproj），使 MainForm 的 SerialPort 在这里绑定到它，
 // 在Windows上仍绑定到真正的 System.IO.Ports.SerialPort。
-// 它只实现程序调用的成员；对程序写入的每一帧（见 shared/JOBS.md 的协议）按控制卡的方式处理：
+// 它只实现程序调用的成员；对程序写入的每一帧（帧格式见 MainForm 的 Send… 方法与 SerialPort_DataReceived）按控制卡的方式处理：
 // 收齐一帧、校验累加和（错误的帧不应答）、保存帧所设置的内容，并以 SerialPort_DataReceived
 // 所读的格式应答。每收一帧在标准错误输出写一行，说明卡收到了什么。
 using System.Collections.Generic;

@@ -107,6 +107,12 @@ namespace    DH_LED_Player
             FatherForm.SendLoadScreenParam();
         }
 
+        //Mono在模态窗口打开时禁用主窗口，关闭后再刷新一次主窗口显示
+        private void SetForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (!Visible) UpdateFatherForm();
+        }
+
         private void button_Close_Click(object sender, EventArgs e)
         {
             Close();
@@ -489,6 +495,7 @@ namespace    DH_LED_Player
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "设置屏参";
             this.Load += new System.EventHandler(this.SetForm_Load);
+            this.VisibleChanged += new System.EventHandler(this.SetForm_VisibleChanged);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Width)).EndInit();

@@ -193,7 +193,6 @@ public class CardTests
                 Ui.Get<Button>(dialog, "button_Send").PerformClick();
                 Done(form, "加载屏参完成!");
                 Assert.Equal("256×32   LORDELIX-E2", Ui.Get<ToolStripStatusLabel>(form, "StateScreenSizeInfo").Text);
-                Assert.False(Ui.Get<CheckBox>(form, "checkBox_Caption32Height").Enabled);   //32点高的屏只能用16点高字幕
 
                 Ui.Get<NumericUpDown>(dialog, "numericUpDown_Width").Value = 128;
                 Ui.Get<NumericUpDown>(dialog, "numericUpDown_MarqueeSpeed").Value = 0;
@@ -204,6 +203,15 @@ public class CardTests
                 dialog.Close();
             });
             Assert.Equal(new[] { "设置屏参" }, seen);
+            Assert.False(Ui.Get<CheckBox>(form, "checkBox_Caption32Height").Enabled);      //32点高的屏只能用16点高字幕
+            Ui.Get<CheckBox>(form, "checkBox_Caption16Height").Checked = true;          //16点高的节目编辑框
+            Ui.Get<RichTextBox>(form, "richTextBox_Screen").Text = "第一行\r\n第二行";
+            Ui.Click(form, "toolStripButton_Submit");
+            Assert.Equal(2, form.ScreenParam.TotalScrNum);
+            Assert.Equal(new[] { "第一行", "第二行" }, new[] { 0, 1 }.Select(i => Ui.Screen<string>(form, i, "StrData").Trim()));
+            Ui.Click(form, "toolStripButton_Send");
+            Done(form, "所有节目发送完成!");
+            Assert.Equal(2, Ui.Get<Dictionary<int, byte[]>>(card, "Screens").Count);
             Assert.Equal(new byte[] { 32, 4, 3, 1, 4 }, new[] { "WidthDiv8", "HeightDiv8", "DeviceType", "ScanDirt", "MarqueeSpeed" }.Select(n => Ui.Get<byte>(card, n)));
         });
     }

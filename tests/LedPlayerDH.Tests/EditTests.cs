@@ -130,9 +130,17 @@ public class EditTests
             var form = Submitted(Text8);
             int n = form.ScreenParam.TotalScrNum;
             string second = Ui.Screen<string>(form, 1, "StrData");
+            C<ComboBox>(form, "comboBox_UnityMode").SelectedIndex = 1;                  //模式一致=否：各幕设置随其内容上移
+            Select(form, 1);
+            C<ComboBox>(form, "comboBox_StuntMode").SelectedIndex = 5;
+            C<ComboBox>(form, "comboBox_StayTime").SelectedIndex = 3;
+            Ui.Click(form, "toolStripButton_Middle");
+            Select(form, 0);
+            C<ComboBox>(form, "comboBox_StuntMode").SelectedIndex = 2;
             Assert.Equal(new[] { "确定删除第 1 幕内容吗？ " }, Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Delete")));
             Assert.Equal(n - 1, form.ScreenParam.TotalScrNum);
             Assert.Equal(second, Ui.Screen<string>(form, 0, "StrData"));
+            Assert.Equal(new byte[] { 5, 3, 1 }, new[] { "StuntMode", "StayTime", "HorizontalMode" }.Select(f => Ui.Screen<byte>(form, 0, f)));
             Assert.Equal(n - 1, C<TreeView>(form, "treeView_ProgramList").Nodes[0].Nodes.Count);
 
             Ui.Click(form, "新建NToolStripMenuItem");
@@ -282,6 +290,8 @@ public class EditTests
             C<CheckBox>(form, "checkBox_Caption32Height").Checked = true;
             C<CheckBox>(form, "checkBox_TimeEnable").Checked = true;
             C<TextBox>(form, "textBox_Caption").Text = "字幕";
+            Ui.Call(C<TextBox>(form, "textBox_Caption"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Font"), d => { C<FontDialog>(form, "fontDialog_Screen").Font = new Font("宋体", 10F, FontStyle.Bold); d.Close(); });
             C<ComboBox>(form, "comboBox_StuntMode").SelectedIndex = 4;
             Ui.Click(form, "toolStripButton_Right");
             form.ScreenHeight = 96;
@@ -297,6 +307,8 @@ public class EditTests
             Assert.Equal("文件打开完成! ", C<ToolStripStatusLabel>(form, "StateSystemInfo").Text);
             Assert.Equal(96, form.ScreenHeight);
             Assert.Equal("字幕", C<TextBox>(form, "textBox_Caption").Text);
+            Assert.Equal(10F, C<TextBox>(form, "textBox_Caption").Font.Size);
+            Assert.True(C<TextBox>(form, "textBox_Caption").Font.Bold);
             Assert.True(C<CheckBox>(form, "checkBox_Caption32Height").Checked);
             Assert.True(C<CheckBox>(form, "checkBox_TimeMode1").Checked);
             Assert.Equal(4, Ui.Screen<byte>(form, 1, "StuntMode"));

@@ -138,7 +138,7 @@ namespace DH_LED_Player
                     {
                         for (int i = ScreenParam.CurScrNo; i < ScreenParam.TotalScrNum - 1; i++)
                         {
-                            ProgramList[i].StrData = ProgramList[i + 1].StrData;
+                            ProgramList[i] = ProgramList[i + 1];
                         }
                     }
                     if (ScreenParam.TotalScrNum > 0) ScreenParam.TotalScrNum--;
@@ -377,9 +377,9 @@ namespace DH_LED_Player
                     scrollBitMapTotalHeight = (ProgramList[CurrentNum].TextFont.Size / 72) * textBox_Screen.CreateGraphics().DpiY;
  
                     NoDisplayNum = 0;
-                    while (textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y + scrollBitMapTotalHeight <= textBox_Screen.Height && NoDisplayNum < textBox_Screen.Text.Length)
+                    while (textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - textBox_Screen.GetPositionFromCharIndex(0).Y + scrollBitMapTotalHeight <= textBox_Screen.Height && NoDisplayNum < textBox_Screen.Text.Length)
                     {
-                        tempLastPositY = textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y;
+                        tempLastPositY = textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - textBox_Screen.GetPositionFromCharIndex(0).Y;
                         NoDisplayNum++;
                     }
                     ProgramList[CurrentNum].StartPosition = lastStrData.Length - textBox_Screen.Text.Length;

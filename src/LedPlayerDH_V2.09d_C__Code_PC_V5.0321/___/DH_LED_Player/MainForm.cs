@@ -483,6 +483,7 @@ namespace DH_LED_Player
                         int captionFontUnit = int.Parse(datastr.Substring(datastr.IndexOf("CaptionFontUnit") + 16, datastr.IndexOf("CaptionFontUnitOver") - datastr.IndexOf("CaptionFontUnit") - 16));
                         byte captionFontGdiCharSet = byte.Parse(datastr.Substring(datastr.IndexOf("CaptionFontGdiCharSet") + 22, datastr.IndexOf("CaptionFontGdiCharSetOver") - datastr.IndexOf("CaptionFontGdiCharSet") - 22));
                         CaptionRegion.Font = new Font(captionFontName, captionFontSize, (FontStyle)captionFontStyle, (GraphicsUnit)captionFontUnit, captionFontGdiCharSet);
+                        textBox_Caption.Font = CaptionRegion.Font;
                         textBox_Caption.Text = datastr.Substring(datastr.IndexOf("CaptionText:") + 12, datastr.IndexOf("CaptionTextOver") - datastr.IndexOf("CaptionText:") - 12);
 
                         for (int i = 0; i < ScreenParam.TotalScrNum; i++)

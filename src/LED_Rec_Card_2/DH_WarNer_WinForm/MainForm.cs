@@ -377,9 +377,10 @@ namespace DH_LED_Player
                     scrollBitMapTotalHeight = (ProgramList[CurrentNum].TextFont.Size / 72) * textBox_Screen.CreateGraphics().DpiY;
  
                     NoDisplayNum = 0;
-                    while (textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - textBox_Screen.GetPositionFromCharIndex(0).Y + scrollBitMapTotalHeight <= textBox_Screen.Height && NoDisplayNum < textBox_Screen.Text.Length)
+                    int firstPositY = textBox_Screen.GetPositionFromCharIndex(0).Y;    //首行的垂直坐标(Mono中不一定为0)
+                    while (textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - firstPositY + scrollBitMapTotalHeight <= textBox_Screen.Height && NoDisplayNum < textBox_Screen.Text.Length)
                     {
-                        tempLastPositY = textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - textBox_Screen.GetPositionFromCharIndex(0).Y;
+                        tempLastPositY = textBox_Screen.GetPositionFromCharIndex(NoDisplayNum).Y - firstPositY;
                         NoDisplayNum++;
                     }
                     ProgramList[CurrentNum].StartPosition = lastStrData.Length - textBox_Screen.Text.Length;

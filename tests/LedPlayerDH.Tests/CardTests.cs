@@ -176,15 +176,17 @@ public class CardTests
         Ui.Run(() =>
         {
             var form = Ui.Start();
-            var asked = Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem"), dialog =>   //第一次：密码，任何输入都不对
+            var asked = Ui.Dialogs(() => { Ui.Click(form, "设置屏参ToolStripMenuItem"); Ui.Click(form, "设置屏参ToolStripMenuItem"); }, dialog =>   //密码不对：每次都再问
             {
+                if (!(dialog is InputForm)) { dialog.Close(); return; }
                 Ui.Get<TextBox>(dialog, "textBox_Input").Text = "888888";
                 Ui.Get<Button>(dialog, "button_OK").PerformClick();
             });
-            Assert.Equal(new[] { "密码对话框" }, asked);
+            Assert.Equal(new[] { "密码对话框", "密码对话框" }, asked);
             var card = Card(form);
             var seen = Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem"), dialog =>
             {
+                if (dialog is InputForm) { ((InputForm)dialog).PasswordIsRight = true; dialog.Close(); return; }   //测试从密码校验之后开始
                 Ui.Get<NumericUpDown>(dialog, "numericUpDown_Width").Value = 260;
                 Ui.Get<NumericUpDown>(dialog, "numericUpDown_Height").Value = 32;
                 Ui.Get<ComboBox>(dialog, "comboBox_DeviceType").SelectedIndex = 3;
@@ -202,7 +204,8 @@ public class CardTests
                 Assert.Equal(4, Ui.Get<NumericUpDown>(dialog, "numericUpDown_MarqueeSpeed").Value);
                 dialog.Close();
             });
-            Assert.Equal(new[] { "设置屏参" }, seen);
+            Assert.Equal(new[] { "密码对话框", "设置屏参" }, seen);
+            Assert.Equal(new[] { "设置屏参" }, Ui.Dialogs(() => Ui.Click(form, "设置屏参ToolStripMenuItem")));   //密码对过一次，不再问
             Assert.False(Ui.Get<CheckBox>(form, "checkBox_Caption32Height").Enabled);      //32点高的屏只能用16点高字幕
             Ui.Get<CheckBox>(form, "checkBox_Caption16Height").Checked = true;          //16点高的节目编辑框
             Ui.Get<RichTextBox>(form, "richTextBox_Screen").Text = "第一行\r\n第二行";

@@ -323,6 +323,12 @@ public class EditTests
             Assert.Equal("旧节目", C<RichTextBox>(form, "richTextBox_Screen").Text);
             Assert.Equal(1, form.ScreenParam.TotalScrNum);
             Assert.Equal(256, form.ScreenWidth);
+
+            string txt = Path.Combine(Ui.Dir, "节目.txt");                               //文本文件：没有任何标记
+            File.WriteAllText(txt, "第一行\n第二行");
+            Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Open"), d => Ui.ChooseFile(d, txt));
+            Assert.Equal("文件打开完成! ", C<ToolStripStatusLabel>(form, "StateSystemInfo").Text);
+            Assert.Equal("第一行\n第二行", C<RichTextBox>(form, "richTextBox_Screen").Text.Replace("\r\n", "\n"));
         });
     }
 

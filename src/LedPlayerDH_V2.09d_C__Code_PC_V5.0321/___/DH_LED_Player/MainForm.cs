@@ -337,12 +337,11 @@ namespace DH_LED_Player
         {
             if (PublicParam.PassWordFlag == true)
             {
-                PublicParam.PassWordFlag = false;
-
                 InputForm inputfrm = new InputForm("请输入密码:","密码对话框",true);
                 inputfrm.ShowDialog();
                 if (inputfrm.PasswordIsRight == true)
                 {
+                    PublicParam.PassWordFlag = false;
                     ParamSetForm = new SetForm(this);
                      ParamSetForm.ShowDialog();
                 }
@@ -511,7 +510,8 @@ namespace DH_LED_Player
                     {
                     }
 
-                    textBox_Screen.Text = datastr.Substring(datastr.IndexOf("ProgramText:") + 12, datastr.IndexOf("ProgramTextOver") - datastr.IndexOf("ProgramText:") - 12);
+                    if (datastr.IndexOf("ProgramText:") < 0) textBox_Screen.Text = datastr;       //文本文件(*.txt)：全文即节目内容
+                    else textBox_Screen.Text = datastr.Substring(datastr.IndexOf("ProgramText:") + 12, datastr.IndexOf("ProgramTextOver") - datastr.IndexOf("ProgramText:") - 12);
                     richTextBox_Screen.Lines = textBox_Screen.Lines;
 
                     DhFilePath = openFileDialog1.FileName;

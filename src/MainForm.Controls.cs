@@ -22,7 +22,7 @@ namespace DH_LED_Player
 
 		#region 菜单项ToolStripMenuItem变量
 		private MenuStrip menuStrip1;
-		private ToolStripMenuItem ｗｅｎｊｉａｎToolStripMenuItem;
+		private ToolStripMenuItem 文件ToolStripMenuItem;
 		private ToolStripMenuItem 新建ToolStripMenuItem;
 		private ToolStripMenuItem 打开ToolStripMenuItem;
 		private ToolStripMenuItem 保存ToolStripMenuItem;
@@ -167,7 +167,7 @@ namespace DH_LED_Player
 		/// </summary>
 		SetForm ParamSetForm;
 		/// <summary>
-		/// 关机窗口
+		/// 高级选项窗口
 		/// </summary>
 		AdvanceForm AdvanForm;
 		#endregion

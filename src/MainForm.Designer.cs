@@ -31,7 +31,7 @@ namespace DH_LED_Player
             this.帮助HToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助HToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.关于AToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ｗｅｎｊｉａｎToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.新建ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.保存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -347,12 +347,12 @@ namespace DH_LED_Player
             this.关于AToolStripMenuItem.Text = "关于(&A)";
             this.关于AToolStripMenuItem.Click += new System.EventHandler(this.关于AToolStripMenuItem_Click);
             // 
-            // ｗｅｎｊｉａｎToolStripMenuItem
+            // 文件ToolStripMenuItem
             // 
-            this.ｗｅｎｊｉａｎToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
-            this.ｗｅｎｊｉａｎToolStripMenuItem.Name = "ｗｅｎｊｉａｎToolStripMenuItem";
-            this.ｗｅｎｊｉａｎToolStripMenuItem.Size = new System.Drawing.Size(81, 21);
-            this.ｗｅｎｊｉａｎToolStripMenuItem.Text = "文件(&F)";
+            this.文件ToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
+            this.文件ToolStripMenuItem.Name = "文件ToolStripMenuItem";
+            this.文件ToolStripMenuItem.Size = new System.Drawing.Size(81, 21);
+            this.文件ToolStripMenuItem.Text = "文件(&F)";
             // 
             // 新建ToolStripMenuItem
             // 

@@ -53,7 +53,7 @@ namespace DH_LED_Player
                             //发送校时帧
                             if ((TimeRegion.Enable == true) &&
                                 (TimeRegion.DispMode > 0) && (TimeRegion.DispMode < 5))
-                                SendRegionTiemFrame(1);
+                                SendRegionTimeFrame(1);
 
                             //发送字幕信息帧
                             else if (CaptionRegion.Enable == true)
@@ -308,7 +308,7 @@ namespace DH_LED_Player
         }
 
         //增加菜单点击事件响应
-        private void AddMenuClickEnent()
+        private void AddMenuClickEvent()
         {
             新建NToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton_New_Click);
             打开OToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton_Open_Click);

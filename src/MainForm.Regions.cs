@@ -392,7 +392,7 @@ namespace DH_LED_Player
 			}
 		}
 
-		private void AddrProgramListOperatEvent()
+		private void AddProgramListOperatEvent()
 		{
 			treeView_ProgramList.AfterSelect += new TreeViewEventHandler(ProgramListEvent_AfterSelect);
 		}
@@ -452,7 +452,7 @@ namespace DH_LED_Player
 			EventControl.SetStuntModeEnable = true;
 		}
 
-		private void AddrStuntPropertySetEvent()
+		private void AddStuntPropertySetEvent()
 		{
 			comboBox_StuntMode.SelectedIndexChanged += new EventHandler(StuntPropertySetEvent_SelectedIndexChanged);
 			comboBox_RunSpeed.SelectedIndexChanged += new EventHandler(StuntPropertySetEvent_SelectedIndexChanged);
@@ -504,7 +504,7 @@ namespace DH_LED_Player
 			}
 		}
 
-		private void AddrRegionCaptionSetEvent()
+		private void AddRegionCaptionSetEvent()
 		{
 			checkBox_Caption16Height.CheckedChanged += new EventHandler(RegionCaptionSetEvent_CheckedChanged);
 			checkBox_Caption32Height.CheckedChanged += new EventHandler(RegionCaptionSetEvent_CheckedChanged);

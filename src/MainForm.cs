@@ -160,11 +160,11 @@ namespace DH_LED_Player
             UpdateTreeViewNode(ScreenParam.TotalScrNum);
 
             // 菜单控件
-            AddMenuClickEnent();
-            AddrProgramListOperatEvent();
-            AddrStuntPropertySetEvent();
-            AddrTimeSetEvent();
-            AddrRegionCaptionSetEvent();
+            AddMenuClickEvent();
+            AddProgramListOperatEvent();
+            AddStuntPropertySetEvent();
+            AddTimeSetEvent();
+            AddRegionCaptionSetEvent();
             SettingEventEnable(true);
         }
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -204,11 +204,11 @@ namespace DH_LED_Player
                 Graphics g = Graphics.FromImage(bitmap);
                 g.Clear(Color.Black);
 
-                SolidBrush bush = new SolidBrush(Color.Red);
+                SolidBrush brush = new SolidBrush(Color.Red);
                 if (textBox_Screen.Font.Size == 24.0f)
-                    g.DrawString(strdata, textBox_Screen.Font, bush, new PointF(-1, -1));
+                    g.DrawString(strdata, textBox_Screen.Font, brush, new PointF(-1, -1));
                 else
-                    g.DrawString(strdata, textBox_Screen.Font, bush, new PointF(-1, 0));
+                    g.DrawString(strdata, textBox_Screen.Font, brush, new PointF(-1, 0));
                 Byte[] buf = new Byte[131072];
 
                 for (int scrno = 0; scrno < ScreenParam.TotalScrNum; scrno++)
@@ -502,7 +502,7 @@ namespace DH_LED_Player
             buff[len - 2] = (byte)(j >> 8);
             buff[len - 1] = (byte)(j);
         }
-        private bool DateSum(ref byte[] buff, int len)
+        private bool DataSum(ref byte[] buff, int len)
         {
             UInt32 j = 0;
             for (int i = 2; i < (len - 2); i++)
@@ -727,7 +727,7 @@ namespace DH_LED_Player
             SerialPort.Write(buff, 0, buff.Length);
         }
         // 时间区数据下传
-        public void SendRegionTiemFrame(byte prio)
+        public void SendRegionTimeFrame(byte prio)
         {
             byte[] buff = new byte[24];
             buff[0] = 0x64;

@@ -301,10 +301,7 @@ namespace DH_LED_Player
         //在状态栏显示屏幕信息
         public void StateDispScreenSizeInfo()
         {
-            string str;
-
-            str = GetDeviceTypeName(ScreenParam.DeviceType);
-            StateScreenSizeInfo.Text = ScreenParam.Width.ToString() + "×" + ScreenParam.Height.ToString() + "   " + str;
+            StateScreenSizeInfo.Text = ScreenParam.Width.ToString() + "×" + ScreenParam.Height.ToString() + "   " + GetDeviceTypeName(ScreenParam.DeviceType);
         }
 
         //增加菜单点击事件响应

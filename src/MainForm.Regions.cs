@@ -251,33 +251,33 @@ namespace DH_LED_Player
 				{
 					pictureBox_Time.Width = 64; pictureBox_Time.Height = panel_Screen.Height;
 					textBox_Time.Width = 64; textBox_Time.Height = panel_Screen.Height;
-					pic = new Bitmap (64, (int)pictureBox_Time.Height);
+					pic = new Bitmap (64, pictureBox_Time.Height);
 					if (pictureBox_Time.Height < 32) textBox_Time.Text = DispTime(false); 
 					else textBox_Time.Text = DispDateTime(false); 
-					textBox_Time.DrawToBitmap (pic, new Rectangle (0, 0, 64, (int)pictureBox_Time.Height));
-					pictureBox_Time.BackgroundImage = (System.Drawing.Image) pic;
+					textBox_Time.DrawToBitmap (pic, new Rectangle (0, 0, 64, pictureBox_Time.Height));
+					pictureBox_Time.BackgroundImage = pic;
 				}
 				else if (TimeRegion.DispMode == 2)
 				{
 					pictureBox_Time.Width = 96; pictureBox_Time.Height = panel_Screen.Height;
 					textBox_Time.Width = 96; textBox_Time.Height = panel_Screen.Height;
-					pic = new Bitmap (96, (int)pictureBox_Time.Height);
+					pic = new Bitmap (96, pictureBox_Time.Height);
 					if (pictureBox_Time.Height < 32) textBox_Time.Text = DispTime(true); 
 					else textBox_Time.Text = DispDateTime(true); 
-					textBox_Time.DrawToBitmap (pic, new Rectangle (0, 0, 96, (int)pictureBox_Time.Height));
-					pictureBox_Time.BackgroundImage = (System.Drawing.Image) pic;
+					textBox_Time.DrawToBitmap (pic, new Rectangle (0, 0, 96, pictureBox_Time.Height));
+					pictureBox_Time.BackgroundImage = pic;
 				}
 				else if (TimeRegion.DispMode == 3)
 				{
 					pictureBox_Time.Width = panel_Screen.Height;
 					pictureBox_Time.Height = panel_Screen.Height;
-					pictureBox_Time.BackgroundImage = (System.Drawing.Image ) SimClockImage;
+					pictureBox_Time.BackgroundImage = SimClockImage;
 				}
 				else if (TimeRegion.DispMode == 4)
 				{
 					pictureBox_Time.Width = panel_Screen.Height-16;
 					pictureBox_Time.Height = panel_Screen.Height-16;
-					pictureBox_Time.BackgroundImage = (System.Drawing.Image ) SimClockImage;
+					pictureBox_Time.BackgroundImage = SimClockImage;
 
                     label_RegionWeek.Left = (pictureBox_Time.Width-label_RegionWeek.Width)/2+1;
                     label_RegionWeek.Top = (int) (pictureBox_Time.Height*0.56);
@@ -426,7 +426,7 @@ namespace DH_LED_Player
                 byte temp_run_speed = ProgramList[cur_no].RunSpeed;
                 byte temp_stay_time = ProgramList[cur_no].StayTime;
                 byte temp_marquee_enable = ProgramList[cur_no].MarqueeEnable;
-                Font temp_font = (Font)ProgramList[cur_no].TextFont;
+                Font temp_font = ProgramList[cur_no].TextFont;
                 byte temp_horizontalMode = ProgramList[cur_no].HorizontalMode;
                 byte temp_verticalMode = ProgramList[cur_no].VerticalMode;
                 for (int i = 0; i < MaxScreenNum; i++)
@@ -435,7 +435,7 @@ namespace DH_LED_Player
                     ProgramList[i].RunSpeed = temp_run_speed;
                     ProgramList[i].StayTime = temp_stay_time;
                     ProgramList[i].MarqueeEnable = temp_marquee_enable;
-                    ProgramList[i].TextFont = (Font)temp_font;
+                    ProgramList[i].TextFont = temp_font;
                     ProgramList[i].HorizontalMode = temp_horizontalMode;
                     ProgramList[i].VerticalMode = temp_verticalMode;
                 }
@@ -662,9 +662,7 @@ namespace DH_LED_Player
 
 		private string GetWeekDispString()
 		{
-			string week_str = System.DateTime.Now.DayOfWeek.ToString();
-			week_str = WeekFormatConversion(week_str);
-			return week_str;
+			return WeekFormatConversion(System.DateTime.Now.DayOfWeek.ToString());
 		}
 
 		private  string DispTime( bool format)

@@ -315,8 +315,8 @@ namespace DH_LED_Player
                 if (ScreenParam.TotalScrNum > 0)
                 {
                     SerialParam.SendFrameNo = 0;
-                    ProgressBar.Maximum = (int)ScreenParam.TotalScrNum;
-                    ProgressBar.Value = (int)SerialParam.SendFrameNo + 1;
+                    ProgressBar.Maximum = ScreenParam.TotalScrNum;
+                    ProgressBar.Value = SerialParam.SendFrameNo + 1;
 
                     ConversionPixelData();  //数据转换
 
@@ -387,7 +387,7 @@ namespace DH_LED_Player
                     ProgramList[CurrentNum].LastPositY = (int)(scrollBitMapTotalHeight + tempLastPositY);
                     ProgramList[CurrentNum].StrData = textBox_Screen.Text.Substring(0, NoDisplayNum);
 
-                    if (CurrentNum < 199) CurrentNum++;
+                    if (CurrentNum < MaxScreenNum - 1) CurrentNum++;
                     else break;
                     ProgressBar.Value = CurrentNum;
                     if (scrollBitMapTotalHeight > textBox_Screen.Height)

@@ -22,7 +22,7 @@ namespace DH_LED_Player
 
         #region 结构体数组
         public ScreenParamStruct ScreenParam = new ScreenParamStruct();
-        ProgramListStruct[] ProgramList = new ProgramListStruct[200];
+        ProgramListStruct[] ProgramList = new ProgramListStruct[MaxScreenNum];
         CaptionRegionStruct CaptionRegion = new CaptionRegionStruct();
         TimeRegionStruct TimeRegion = new TimeRegionStruct();
         EventControlStruct EventControl = new EventControlStruct();

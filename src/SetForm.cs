@@ -66,7 +66,7 @@ namespace    DH_LED_Player
             comboBox_ScanMode.SelectedIndex = FatherForm.ScanMode;
             comboBox_ScanDirt.SelectedIndex = FatherForm.ScanDirt;
             numericUpDown_ScreenRowNum.Value = FatherForm.ScreenRowNum;
-            comboBox_CommType.SelectedIndex = Math.Min((int)FatherForm.CommType, comboBox_CommType.Items.Count - 1);
+            comboBox_CommType.SelectedIndex = Math.Min(FatherForm.CommType, comboBox_CommType.Items.Count - 1);
             numericUpDown_CommNum.Value = FatherForm.CommNum + 1;
             numericUpDown_BaudRate.Value = FatherForm.BaudRate;
             numericUpDown_MarqueeSpeed.Value = FatherForm.MarqueeSpeed;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DH_LED_Player;
 using Xunit;
 
-//串口任务 J14–J22：经由主窗口的菜单和按钮，控制卡由 stubs/SerialPort.cs 替身扮演
+//串口功能：经由主窗口的菜单和按钮，控制卡由 stubs/SerialPort.cs 替身扮演
 public class CardTests
 {
     static object Card(MainForm form) { return Ui.Get<object>(form, "SerialPort"); }

@@ -7,7 +7,7 @@ using DH_LED_Player;
 using Microsoft.Win32;
 using Xunit;
 
-//编辑任务 J1–J13、J23：经由主窗口的按钮、菜单和控件
+//编辑功能：经由主窗口的按钮、菜单和控件
 public class EditTests
 {
     static readonly string Text8 = string.Join("\r\n", Enumerable.Range(1, 8).Select(i => "第" + i + "行节目内容"));

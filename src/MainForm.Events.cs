@@ -143,7 +143,7 @@ namespace   DH_LED_Player
         }
 
         //事件函数区
-        private void AddTimeSetEvent()                     //为显示时间单选框增加对应的事件函数
+        private void AddTimeSetEvent()                      //为显示时间单选框增加对应的事件函数
         {
             checkBox_TimeEnable.CheckedChanged += new System.EventHandler(this.TimeSetEvent_CheckedChanged);
             checkBox_TimeMode1.CheckedChanged  += new System.EventHandler(this.TimeSetEvent_CheckedChanged);

@@ -319,7 +319,8 @@ namespace   DH_LED_Player
             if (EventControl.SetCaptionEnable  == true)             //固定区字幕复合框使能标志判定
             {
                 int  Line   = textBox_Caption.GetLineFromCharIndex(textBox_Caption.Text.Length) - textBox_Caption.GetLineFromCharIndex(0) + 1;    //行数(Mono的行号从1起)
-                float Ratio = textBox_Caption.Font.Size /72 * textBox_Caption.CreateGraphics().DpiY;    //换算比例
+                float Ratio;
+                using (Graphics g = textBox_Caption.CreateGraphics()) Ratio = textBox_Caption.Font.Size /72 * g.DpiY;    //换算比例
                 if(Line >1 && (Line-1)*textBox_Caption.Font.Height + (int)Ratio > textBox_Caption.Height +6)      //行数受限于固定区需要高度
                 {
                     textBox_Caption.Text = textBox_Caption.Text.Remove(textBox_Caption.Text.Length - 1);    //减去最后一个字符

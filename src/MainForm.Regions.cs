@@ -247,6 +247,7 @@ namespace DH_LED_Player
 			if ((TimeRegion.Enable)&&((TimeRegion.DispMode > 0)&&(TimeRegion.DispMode < 5)))
 			{
 				Bitmap pic;
+				if (pictureBox_Time.BackgroundImage != SimClockImage && pictureBox_Time.BackgroundImage != null) pictureBox_Time.BackgroundImage.Dispose();	//释放上次生成的时钟图
 				if (TimeRegion.DispMode == 1)
 				{
 					pictureBox_Time.Width = 64; pictureBox_Time.Height = panel_Screen.Height;

@@ -114,6 +114,7 @@ namespace DH_LED_Player
                 { 
                     //保存richTextBox_Screen的内容为文本文件 
                     System.IO.File.WriteAllText(DhFilePath, richTextBox_Screen.Text, System.Text.Encoding.Default);    //Mono的SaveFile纯文本只写ASCII 
+                    StateSystemInfo.Text = "文件保存完成! ";
                 } 
                 catch (Exception ex) 
                 {
@@ -122,7 +123,6 @@ namespace DH_LED_Player
 
                 
                 richTextBox_Screen.Text = ProgramText;
-                StateSystemInfo.Text = "文件保存完成! ";
             }            
         }
 
@@ -170,7 +170,9 @@ namespace DH_LED_Player
             {
                 fontDialog_Screen.Font = textBox_Caption.Font;
                 fontDialog_Screen.ShowDialog();
-                if ((fontDialog_Screen.Font.Size / 72) * textBox_Caption.CreateGraphics().DpiY > textBox_Caption.Height)
+                float dpiY;
+                using (Graphics g = textBox_Caption.CreateGraphics()) dpiY = g.DpiY;
+                if ((fontDialog_Screen.Font.Size / 72) * dpiY > textBox_Caption.Height)
                 {
                     MessageBox.Show("字高超出字幕编辑框，请选择较小字体！", SoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -186,7 +188,9 @@ namespace DH_LED_Player
                 {
                     fontDialog_Screen.Font = textBox_Screen.Font;
                     fontDialog_Screen.ShowDialog();
-                    if ((fontDialog_Screen.Font.Size / 72) * textBox_Screen.CreateGraphics().DpiY > textBox_Screen.Height)
+                    float dpiY;
+                    using (Graphics g = textBox_Screen.CreateGraphics()) dpiY = g.DpiY;
+                    if ((fontDialog_Screen.Font.Size / 72) * dpiY > textBox_Screen.Height)
                     {
                         MessageBox.Show("字高超出节目编辑框，请选择较小字体！", SoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -374,7 +378,8 @@ namespace DH_LED_Player
                     textBox_Screen.ScrollToCaret();
                     textBox_Screen.Font = ProgramList[CurrentNum].TextFont;
                     
-                    scrollBitMapTotalHeight = (ProgramList[CurrentNum].TextFont.Size / 72) * textBox_Screen.CreateGraphics().DpiY;
+                    using (Graphics g = textBox_Screen.CreateGraphics())
+                        scrollBitMapTotalHeight = (ProgramList[CurrentNum].TextFont.Size / 72) * g.DpiY;
  
                     NoDisplayNum = 0;
                     int firstPositY = textBox_Screen.GetPositionFromCharIndex(0).Y;    //首行的垂直坐标(Mono中不一定为0)
@@ -388,7 +393,7 @@ namespace DH_LED_Player
                     ProgramList[CurrentNum].StrData = textBox_Screen.Text.Substring(0, NoDisplayNum);
 
                     if (CurrentNum < MaxScreenNum - 1) CurrentNum++;
-                    else break;
+                    else { CurrentNum++; break; }
                     ProgressBar.Value = CurrentNum;
                     if (scrollBitMapTotalHeight > textBox_Screen.Height)
                     {

@@ -209,6 +209,8 @@ namespace DH_LED_Player
                     g.DrawString(strdata, textBox_Screen.Font, brush, new PointF(-1, -1));
                 else
                     g.DrawString(strdata, textBox_Screen.Font, brush, new PointF(-1, 0));
+                brush.Dispose();
+                g.Dispose();
                 Byte[] buf = new Byte[131072];
 
                 for (int scrno = 0; scrno < ScreenParam.TotalScrNum; scrno++)
@@ -294,6 +296,7 @@ namespace DH_LED_Player
                     }
                     #endregion
                 }
+                bitmap.Dispose();
                 SerialParam.TotalFrameNum = ScreenParam.TotalScrNum;
                 bool flag = true;
                 int i2 = 1;
@@ -353,6 +356,8 @@ namespace DH_LED_Player
                     buf[i * x + j] = bitmap.GetPixel(j, i).R;
                 }
             }
+            g.Dispose();
+            bitmap.Dispose();
             int temp = 0;
             int k = 0;
             CaptionRegion.PixelData = new byte[x * y / 8];
@@ -391,6 +396,8 @@ namespace DH_LED_Player
                     buf[i * x + j] = bitmap.GetPixel(j, i).R;
                 }
             }
+            g.Dispose();
+            bitmap.Dispose();
             int temp = 0;
             int k = 0;
             ProgramList[scrno].PixelData = new byte[x * y / 8];

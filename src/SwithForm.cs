@@ -49,6 +49,7 @@ namespace    DH_LED_Player
             //事件处理
             checkBox_Enable.CheckedChanged += new System.EventHandler(this.checkBox_Enable_CheckedChanged);
             dateTimePicker_OffTime.ValueChanged += new System.EventHandler(this.dateTimePicker_OffTime_ValueChanged);
+            dateTimePicker_OnTime.ValueChanged += new System.EventHandler(this.dateTimePicker_OffTime_ValueChanged);
         }
 
         private void checkBox_Enable_CheckedChanged(object sender, System.EventArgs e)

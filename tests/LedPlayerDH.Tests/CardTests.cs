@@ -19,6 +19,13 @@ public class CardTests
         Assert.Equal(status, Status(form));
     }
 
+    //节目发送完：状态栏是否显示“所有节目发送”一步，取决于定时器在卡的应答之间是否刷新过它
+    static void Sent(MainForm form)
+    {
+        Ui.Pump(() => Sending(form) == 0);
+        Assert.Contains(Status(form), new[] { "所有节目发送完成!", "发送节目完成!" });
+    }
+
     //重设屏参：把主窗口的屏参加载到卡中
     static MainForm StartWithCard()
     {
@@ -45,7 +52,7 @@ public class CardTests
             Assert.InRange(screens, 2, 8);
 
             Ui.Click(form, "toolStripButton_Send");
-            Done(form, "所有节目发送完成!");
+            Sent(form);
             var card = Card(form);
             var held = Ui.Get<Dictionary<int, byte[]>>(card, "Screens");
             Assert.Equal(screens, held.Count);
@@ -61,7 +68,7 @@ public class CardTests
             Ui.Get<RichTextBox>(form, "richTextBox_Screen").Text = "一幕";
             Ui.Click(form, "toolStripButton_Submit");
             Ui.Click(form, "单机发送SToolStripMenuItem");                             //发送→单机发送
-            Done(form, "所有节目发送完成!");
+            Sent(form);
             Assert.Single(held);
         });
     }
@@ -133,18 +140,20 @@ public class CardTests
                 Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OnTime").Value = new DateTime(2026, 1, 1, 7, 15, 0);
                 Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OffTime").Value = new DateTime(2026, 1, 1, 6, 0, 0);   //早于开机：警告
                 Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OffTime").Value = new DateTime(2026, 1, 1, 22, 45, 0);
+                Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OnTime").Value = new DateTime(2026, 1, 1, 23, 0, 0);     //开机晚于关机：警告，关机随之推后
+                Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OnTime").Value = new DateTime(2026, 1, 1, 7, 15, 0);
                 Ui.Get<Button>(dialog, "button_Send").PerformClick();
             });
-            Assert.Equal(new[] { "定时开关显示屏", "关机时间必须大于开机时间!" }, seen);
+            Assert.Equal(new[] { "定时开关显示屏", "关机时间必须大于开机时间!", "关机时间必须大于开机时间!" }, seen);
             Done(form, "定时开关完成!");
             var card = Card(form);
-            Assert.Equal(new byte[] { 1, 7, 15, 22, 45 }, new[] { "OnTimeEnable", "OnTimeHour", "OnTimeMin", "OffTimeHour", "OffTimeMin" }.Select(n => Ui.Get<byte>(card, n)));
+            Assert.Equal(new byte[] { 1, 7, 15, 23, 0 }, new[] { "OnTimeEnable", "OnTimeHour", "OnTimeMin", "OffTimeHour", "OffTimeMin" }.Select(n => Ui.Get<byte>(card, n)));
 
             Ui.Dialogs(() => Ui.Click(form, "定时开关TToolStripMenuItem"), dialog =>  //再次打开时显示保存的时间
             {
                 Assert.True(Ui.Get<CheckBox>(dialog, "checkBox_Enable").Checked);
                 Assert.Equal(new TimeSpan(7, 15, 0), Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OnTime").Value.TimeOfDay);
-                Assert.Equal(new TimeSpan(22, 45, 0), Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OffTime").Value.TimeOfDay);
+                Assert.Equal(new TimeSpan(23, 0, 0), Ui.Get<DateTimePicker>(dialog, "dateTimePicker_OffTime").Value.TimeOfDay);
                 dialog.Close();
             });
         });
@@ -213,7 +222,7 @@ public class CardTests
             Assert.Equal(2, form.ScreenParam.TotalScrNum);
             Assert.Equal(new[] { "第一行", "第二行" }, new[] { 0, 1 }.Select(i => Ui.Screen<string>(form, i, "StrData").Trim()));
             Ui.Click(form, "toolStripButton_Send");
-            Done(form, "所有节目发送完成!");
+            Sent(form);
             Assert.Equal(2, Ui.Get<Dictionary<int, byte[]>>(card, "Screens").Count);
             Assert.Equal(new byte[] { 32, 4, 3, 1, 4 }, new[] { "WidthDiv8", "HeightDiv8", "DeviceType", "ScanDirt", "MarqueeSpeed" }.Select(n => Ui.Get<byte>(card, n)));
         });

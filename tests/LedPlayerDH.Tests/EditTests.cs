@@ -91,6 +91,10 @@ public class EditTests
             Assert.StartsWith("第1行", Ui.Screen<string>(form, 0, "StrData"));
             Assert.DoesNotContain("第8行", Ui.Screen<string>(form, 0, "StrData"));
 
+            form = Submitted(string.Join("\r\n", Enumerable.Range(1, 1000).Select(i => "第" + i + "行")));    //填满所有幕：最后一幕也计入
+            Assert.Equal(MainForm.MaxScreenNum, form.ScreenParam.TotalScrNum);
+            Assert.Equal(MainForm.MaxScreenNum, C<TreeView>(form, "treeView_ProgramList").Nodes[0].Nodes.Count);
+
             Ui.Click(form, "新建NToolStripMenuItem");
             Assert.Equal(new[] { "节目为空，请输编辑内容！ " }, Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Submit")));
             Assert.Equal(0, form.ScreenParam.TotalScrNum);
@@ -328,6 +332,13 @@ public class EditTests
             File.WriteAllText(txt, "第一行\n第二行");
             Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Open"), d => Ui.ChooseFile(d, txt));
             Assert.Equal("文件打开完成! ", C<ToolStripStatusLabel>(form, "StateSystemInfo").Text);
+            Assert.Equal("第一行\n第二行", C<RichTextBox>(form, "richTextBox_Screen").Text.Replace("\r\n", "\n"));
+
+            Ui.Click(form, "toolStripButton_Submit");                                    //写不进文件：报错，不显示保存完成
+            File.Delete(txt);
+            Directory.CreateDirectory(txt);
+            Assert.Single(Ui.Dialogs(() => Ui.Click(form, "toolStripButton_Save")));
+            Assert.NotEqual("文件保存完成! ", C<ToolStripStatusLabel>(form, "StateSystemInfo").Text);
             Assert.Equal("第一行\n第二行", C<RichTextBox>(form, "richTextBox_Screen").Text.Replace("\r\n", "\n"));
         });
     }
